@@ -332,8 +332,9 @@ namespace SyteTra
 
         private void myMainForm_Resize(object sender, EventArgs e)
         {
-            // Minimizing hides to the tray and saves, just as closing does.
-            if (WindowState == FormWindowState.Minimized)
+            // Minimizing hides to the tray and saves, just as closing does. Mono's auto-scaling
+            // resizes the form inside InitializeComponent too, before myInit has loaded settings.
+            if (WindowState == FormWindowState.Minimized && settings != null)
             {
                 Hide();
                 saveSettings();

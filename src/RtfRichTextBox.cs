@@ -1,0 +1,28 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SyteTra
+{
+    /// <summary>
+    /// The colours of the text that the popup shows.
+    /// </summary>
+    public enum RtfColor
+    {
+        MyTextColor,
+        Red
+    }
+
+    /// <summary>
+    /// A rich text box that appends text in a given font and colour.
+    /// </summary>
+    public class RtfRichTextBox : RichTextBox
+    {
+        public void AppendTextAsRtf(string text, Font font, RtfColor color)
+        {
+            Select(TextLength, 0);
+            SelectionFont = font;
+            SelectionColor = (color == RtfColor.Red) ? Color.Red : Color.WhiteSmoke;
+            SelectedText = text;
+        }
+    }
+}
