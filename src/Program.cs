@@ -14,6 +14,9 @@ namespace SyteTra
             {
                 Application.Run(form);
             }
+            // Mono's NotifyIcon does not join the form's components, so disposing the form leaves
+            // it in the tray.
+            form.sysTrayIcon.Dispose();
         }
     }
 }

@@ -53,6 +53,12 @@ namespace SyteTra
             
             // The trial is checked before settings load and before the first mail check starts.
             checkServer();
+            // An expired demo has closed the form: nothing more starts, and myInit would put the
+            // autorun entry back.
+            if (forceClose)
+            {
+                return;
+            }
             myInit();
             checkMail();
         }
