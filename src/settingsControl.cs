@@ -118,14 +118,15 @@ namespace SyteTra
         }
         private string getDir(string path)
         {
-            // Returns everything before the last backslash, so C:\Mail\app.exe gives C:\Mail.
-            return path.Substring(0, path.LastIndexOf("\\"));
+            // Returns everything before the last backslash or slash, so C:\Mail\app.exe gives
+            // C:\Mail; a path chosen in the dialog here has slashes.
+            return path.Substring(0, path.LastIndexOfAny(new char[] { '\\', '/' }));
         }
         private string getFile(string path)
         {
-            // Returns everything after the last backslash. With no backslash, LastIndexOf returns
-            // -1 and the whole path comes back.
-            return path.Substring(path.LastIndexOf("\\") + 1);
+            // Returns everything after the last backslash or slash. With neither, LastIndexOfAny
+            // returns -1 and the whole path comes back.
+            return path.Substring(path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
         }
         private void testSoundButton_Click(object sender, EventArgs e)
         {

@@ -201,29 +201,37 @@ static class App
     }
 
     /// <summary>
-    /// Runs the action and answers the message box that it shows; returns the box's caption and text.
+    /// Runs the action and closes the dialog that it shows; returns the dialog's caption and, for
+    /// a message box, its text.
     /// </summary>
-    public static string AnswerMessageBox(Action action)
+    public static string AnswerDialog(Action action)
     {
         string shown = null;
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         timer.Interval = 100;
         timer.Tick += (sender, e) =>
         {
-            foreach (Form box in Application.OpenForms)
+            foreach (Form dialog in Application.OpenForms)
             {
-                if (box.GetType().Name == "MessageBoxForm")
+                if (dialog.Modal)
                 {
-                    shown = box.Text + ": " + Get<string>(box, "msgbox_text");
+                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    shown = dialog.Text + ": " + text?.GetValue(dialog);
                     timer.Stop();
-                    box.Close();
+                    dialog.Close();
                     return;
                 }
             }
         };
         timer.Start();
-        action();
-        timer.Dispose();
+        try
+        {
+            action();
+        }
+        finally
+        {
+            timer.Dispose();
+        }
         return shown;
     }
 

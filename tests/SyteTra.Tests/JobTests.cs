@@ -64,14 +64,14 @@ public class JobTests
             File.WriteAllText(App.SettingsFile, "<Settings><Autorun>True</Autorun></Settings>");
             WindowsAPI.AddStartupItem(App.RunName, "SyteTra.exe");
             myMainForm form = null;
-            string message = App.AnswerMessageBox(() => form = App.Start());
+            string message = App.AnswerDialog(() => form = App.Start());
             Assert.StartsWith("Demo version expired: Your demo version has expired!", message);
             Assert.True(form.IsDisposed);
             Assert.Null(App.RunEntry());
 
             // Even with the install date gone, the next start ends the same way.
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("SOFTWARE\\AuthenificateWin32");
-            message = App.AnswerMessageBox(() => form = App.Start());
+            message = App.AnswerDialog(() => form = App.Start());
             Assert.StartsWith("Demo version expired", message);
             Assert.True(form.IsDisposed);
         });
@@ -85,7 +85,7 @@ public class JobTests
             myMainForm form = App.Start();
             File.Delete(App.SettingsFile);
             SetInstallDate(DateTime.Now.AddDays(-7).AddMinutes(-1));
-            string message = App.AnswerMessageBox(() => App.Call(form, "checkConnection_Tick", null, EventArgs.Empty));
+            string message = App.AnswerDialog(() => App.Call(form, "checkConnection_Tick", null, EventArgs.Empty));
             Assert.StartsWith("Demo version expired", message);
             Assert.True(File.Exists(App.SettingsFile));
             Assert.False(form.checkConnection.Enabled);
@@ -158,6 +158,20 @@ public class JobTests
     }
 
     [Fact]
+    public void SettingsPage_BrowseOpensTheDialogAtTheChosenFile()
+    {
+        App.Test(() =>
+        {
+            Control page = App.OpenPage(App.Start(), "menuSettings", "sControl");
+            App.Type(page, "playSoundEdit", Sound);
+            Assert.NotNull(App.AnswerDialog(() => App.Click(page, "playSoundButton")));
+            OpenFileDialog dialog = App.Get<OpenFileDialog>(page, "openFileDlg");
+            Assert.Equal(Path.GetDirectoryName(Sound), dialog.InitialDirectory);
+            Assert.Equal(Sound, App.Get<TextBox>(page, "playSoundEdit").Text);
+        });
+    }
+
+    [Fact]
     public void SettingsPage_PlayPlaysAGoodFileAndRefusesABadPath()
     {
         App.Test(() =>
@@ -167,7 +181,7 @@ public class JobTests
             Assert.Contains("PlaySound: " + Sound + ", 0.30 s", App.StandardError(() => App.Click(page, "testSoundButton")));
 
             App.Type(page, "playSoundEdit", "/nowhere/mail.wav");
-            Assert.Equal("Wrong path: The sound file path is invalid!", App.AnswerMessageBox(() => App.Click(page, "testSoundButton")));
+            Assert.Equal("Wrong path: The sound file path is invalid!", App.AnswerDialog(() => App.Click(page, "testSoundButton")));
         });
     }
 
