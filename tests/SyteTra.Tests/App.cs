@@ -132,6 +132,7 @@ static class App
     {
         Click(form, "checkMailToolStripMenuItem");
         WaitFor(form, "checkMailWorker");
+        WaitFor(form, "playSoundWorker");
     }
 
     public static T Get<T>(object owner, string field)

@@ -242,11 +242,7 @@ public class JobTests
             App.Deliver("alice@example.com");
             App.Deliver("bob@example.com");
             App.Deliver("alice@example.com");
-            string played = App.StandardError(() =>
-            {
-                App.CheckMail(form);
-                App.WaitFor(form, "playSoundWorker");
-            });
+            string played = App.StandardError(() => App.CheckMail(form));
             Assert.Equal("You've got mail!\nHome - 4 email(s):\n3 from alice@example.com\n1 from bob@example.com", Popup(form));
             Assert.True(form.mNotify.isShowing);
             Assert.Equal("You've got 4 new message(s)", form.sysTrayIcon.Text);
@@ -370,17 +366,9 @@ public class JobTests
             App.SaveAccount(form, "Home", "secret", 11110, "No");
             App.Deliver("alice@example.com");
             App.Click(form, "disableSoundToolStripMenuItem");
-            Assert.DoesNotContain("PlaySound", App.StandardError(() =>
-            {
-                App.CheckMail(form);
-                App.WaitFor(form, "playSoundWorker");
-            }));
+            Assert.DoesNotContain("PlaySound", App.StandardError(() => App.CheckMail(form)));
             App.Click(form, "disableSoundToolStripMenuItem");
-            Assert.Contains("PlaySound", App.StandardError(() =>
-            {
-                App.CheckMail(form);
-                App.WaitFor(form, "playSoundWorker");
-            }));
+            Assert.Contains("PlaySound", App.StandardError(() => App.CheckMail(form)));
         });
     }
 
