@@ -4,7 +4,8 @@ namespace SyteTra
 {
     /// <summary>
     /// One POP3 account and the UIDs of its messages: readMessages holds those marked read,
-    /// toMark those that the checks found unread since.
+    /// toMark those that the checks found unread since. The account's number is not kept: only
+    /// account 0 exists.
     /// </summary>
     public class AccountClass
     {
@@ -16,7 +17,6 @@ namespace SyteTra
         public string auth;
         public string connectionType;
         public bool empty;
-        public int number;
         public List<string> readMessages;
         public List<string> toMark = new List<string>();
 
@@ -30,7 +30,6 @@ namespace SyteTra
             this.auth = auth;
             this.connectionType = connectionType;
             this.empty = empty;
-            this.number = number;
             this.readMessages = readMessages;
         }
 
