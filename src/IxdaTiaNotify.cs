@@ -34,6 +34,9 @@ namespace SyteTra
         {
             this.mainForm = mainForm;
             InitializeComponent();
+            // Mono gives the whole text of a rich text box its own font and colour when its handle
+            // is made, so the handle is made here, before a check writes the popup's lines.
+            _ = this.messageToShowRichBox.Handle;
         }
 
         // The popup shows without taking the focus from the window in use.

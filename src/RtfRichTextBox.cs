@@ -19,10 +19,11 @@ namespace SyteTra
     {
         public void AppendTextAsRtf(string text, Font font, RtfColor color)
         {
-            Select(TextLength, 0);
+            int start = TextLength;
+            AppendText(text);
+            Select(start, TextLength - start);
             SelectionFont = font;
             SelectionColor = (color == RtfColor.Red) ? Color.Red : Color.WhiteSmoke;
-            SelectedText = text;
         }
     }
 }

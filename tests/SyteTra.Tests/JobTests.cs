@@ -269,9 +269,9 @@ public class JobTests
         App.Test(() =>
         {
             myMainForm form = App.Start();
-            App.SaveAccount(form, "Home", "wrong", 11110, "No");
+            App.SaveAccount(form, "Home", "secret", 1, "No");
             App.CheckMail(form);
-            Assert.Equal("Home: Login or pass incorrect", form.mNotify.messageToShowRichBox.Text);
+            Assert.Equal("Home: Server not found", form.mNotify.messageToShowRichBox.Text);
             Assert.Equal("Connection problems", form.sysTrayIcon.Text);
             // The problems popup is off by default.
             Assert.False(form.mNotify.isShowing);
@@ -279,10 +279,17 @@ public class JobTests
             Control page = App.OpenPage(form, "menuNotification", "nControl");
             App.Get<CheckBox>(page, "showProblemsCheck").Checked = true;
             App.Click(page, "saveNotificationChanges");
-            App.SaveAccount(form, "Home", "secret", 1, "No");
+            App.SaveAccount(form, "Home", "wrong", 11110, "No");
             App.CheckMail(form);
-            Assert.Equal("Connection problems!\nHome: Server not found", Popup(form));
+            Assert.Equal("Connection problems!\nHome: Login or pass incorrect", Popup(form));
             Assert.True(form.mNotify.isShowing);
+            // The shown popup keeps the account name bold and the problem red and regular.
+            RtfRichTextBox box = form.mNotify.messageToShowRichBox;
+            box.Select(0, 4);
+            Assert.True(box.SelectionFont.Bold);
+            box.Select(6, box.TextLength - 6);
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), box.SelectionColor.ToArgb());
+            Assert.False(box.SelectionFont.Bold);
         });
     }
 
