@@ -64,9 +64,16 @@ namespace SyteTra
         }
         private void saveAccountChanges_Click(object sender, EventArgs e)
         {
+            int port;
+            // A cleared port or one above the int range is not taken: nothing is applied and Save
+            // stays on.
+            if (!Int32.TryParse(this.portField.Text, out port))
+            {
+                return;
+            }
             this.account.name = this.accountNameEdit.Text;
             this.account.pop3 = this.pop3Edit.Text;
-            this.account.port = Convert.ToInt32(this.portField.Text);
+            this.account.port = port;
             this.account.username = this.usernameEdit.Text;
             this.account.pass = this.passEdit.Text;
             this.account.auth = this.authEdit.Text;

@@ -76,10 +76,17 @@ namespace SyteTra
 
         private void saveNotificationChanges_Click(object sender, EventArgs e)
         {
+            short newSeconds, problemsSeconds;
+            // A cleared seconds field or one above 32767 is not taken: nothing is applied and Save
+            // stays on.
+            if (!Int16.TryParse(autohideNewText.Text, out newSeconds) || !Int16.TryParse(autohideProblemsText.Text, out problemsSeconds))
+            {
+                return;
+            }
             showNew = showNewCheck.Checked;
             showProblems = showProblemsCheck.Checked;
-            autohideNew = Convert.ToInt16(autohideNewText.Text);
-            autohideProblems = Convert.ToInt16(autohideProblemsText.Text);
+            autohideNew = newSeconds;
+            autohideProblems = problemsSeconds;
             // Track value 7 becomes 70 percent, and the pop-up then gets 0.7; 100 percent is
             // passed on as .99 rather than 1.0.
             notifyOpacity = opacityTrack.Value * 10;

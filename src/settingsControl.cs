@@ -119,8 +119,8 @@ namespace SyteTra
         private string getDir(string path)
         {
             // Returns everything before the last backslash or slash, so C:\Mail\app.exe gives
-            // C:\Mail; a path chosen in the dialog here has slashes.
-            return path.Substring(0, path.LastIndexOfAny(new char[] { '\\', '/' }));
+            // C:\Mail; a path chosen in the dialog here has slashes. A bare file name gives "".
+            return path.Substring(0, Math.Max(0, path.LastIndexOfAny(new char[] { '\\', '/' })));
         }
         private string getFile(string path)
         {
@@ -150,6 +150,13 @@ namespace SyteTra
         }
         private void saveSettingsChanges_Click(object sender, EventArgs e)
         {           
+            short timeout;
+            // A cleared timeout or one above 32767 is not taken: nothing is applied and Save stays
+            // on.
+            if (!Int16.TryParse(this.connectionTimeoutField.Text, out timeout))
+            {
+                return;
+            }
             // The reader path goes both to the running notifier and to this control's field.
             this.mainForm.mNotify.emailReader= this.mailReaderPath= this.emailReaderEdit.Text;
             this.soundFilePath= this.playSoundEdit.Text;
@@ -158,9 +165,7 @@ namespace SyteTra
             // 900000. The control's minimum of 1 keeps Interval above zero.
             this.mainForm.checkMailTimer.Interval = Convert.ToInt16(this.mailTimerEdit.Text) * 60000;
             this.autorun = autoRunCheck.Checked;
-            // Convert.ToInt16 throws on empty text or on values above 32767. Empty text can happen
-            // because the field can be cleared.
-            this.connectionTimeout= Convert.ToInt16(this.connectionTimeoutField.Text);
+            this.connectionTimeout= timeout;
             this.saveSettingsChanges.Enabled= false;
         }
         private void mailTimerEdit_ValueChanged(object sender, EventArgs e)

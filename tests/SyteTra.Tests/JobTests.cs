@@ -147,6 +147,12 @@ public class JobTests
             App.Get<CheckBox>(page, "autoRunCheck").Checked = true;
             Assert.NotNull(App.RunEntry());
             Assert.True(save.Enabled);
+            // A cleared timeout is not taken, and nothing else is either.
+            App.Type(page, "connectionTimeoutField", "");
+            App.Click(page, "saveSettingsChanges");
+            Assert.Equal(15 * 60000, form.checkMailTimer.Interval);
+            Assert.True(save.Enabled);
+            App.Type(page, "connectionTimeoutField", "20");
             App.Click(page, "saveSettingsChanges");
             Assert.Equal(3 * 60000, form.checkMailTimer.Interval);
             Assert.Equal("/bin/true", form.mNotify.emailReader);
@@ -195,6 +201,11 @@ public class JobTests
             KeyPressEventArgs letter = new KeyPressEventArgs('a');
             App.Call(page, "portField_KeyPress", null, letter);
             Assert.True(letter.Handled);
+            // A cleared port is not taken, and nothing else is either.
+            App.Type(page, "accountNameEdit", "Home");
+            App.Type(page, "portField", "");
+            App.Click(page, "saveAccountChanges");
+            Assert.True(App.Get<accountsControl>(form, "aControl").account.empty);
 
             App.SaveAccount(form, "Home", "secret", 11110, "No");
             AccountClass account = App.Get<accountsControl>(form, "aControl").account;
@@ -213,9 +224,14 @@ public class JobTests
         {
             myMainForm form = App.Start();
             Control page = App.OpenPage(form, "menuNotification", "nControl");
-            App.Type(page, "autohideNewText", "1");
             App.Get<TrackBar>(page, "opacityTrack").Value = 5;
             App.Call(page, "opacityTrack_Scroll", null, EventArgs.Empty);
+            // A cleared seconds field is not taken, and nothing else is either.
+            App.Type(page, "autohideNewText", "");
+            App.Click(page, "saveNotificationChanges");
+            Assert.Equal(0.7, form.mNotify.defaultOpacity);
+            Assert.True(App.Get<Button>(page, "saveNotificationChanges").Enabled);
+            App.Type(page, "autohideNewText", "1");
             App.Click(page, "saveNotificationChanges");
             Assert.Equal(0.5, form.mNotify.defaultOpacity);
 
