@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -19,6 +20,12 @@ namespace SyteTra
     {
         public void AppendTextAsRtf(string text, Font font, RtfColor color)
         {
+            // The mail check's thread writes its lines on the thread that owns the box.
+            if (InvokeRequired)
+            {
+                Invoke(new Action<string, Font, RtfColor>(AppendTextAsRtf), text, font, color);
+                return;
+            }
             int start = TextLength;
             AppendText(text);
             Select(start, TextLength - start);

@@ -44,10 +44,6 @@ namespace SyteTra
         public myMainForm()
         {
             InitializeComponent();
-            // The check thread appends to mNotify.messageToShowRichBox directly, so this switches
-            // off the cross-thread check that Windows Forms runs under a debugger and that would
-            // otherwise throw there.
-            Control.CheckForIllegalCrossThreadCalls = false;
             regEnd.SubKey = "SOFTWARE\\WindowsSecureLib\\IniFiles";
             regStart.SubKey = "SOFTWARE\\AuthenificateWin32\\Locales";
             
@@ -129,8 +125,9 @@ namespace SyteTra
             if (!acc0Empty)
             {
                 // OpenOrCreate creates an empty file on first run, so the read list starts empty;
-                // the relative name resolves against the working directory.
-                System.IO.FileStream fs = new FileStream("Account0.dat", FileMode.OpenOrCreate);
+                // the file lies beside the program, as the settings file does, whatever the working
+                // folder of an autorun start.
+                System.IO.FileStream fs = new FileStream(Path.Combine(Application.StartupPath, "Account0.dat"), FileMode.OpenOrCreate);
                 try
                 {
                     StreamReader reader = new StreamReader(fs);
@@ -245,7 +242,7 @@ namespace SyteTra
             settings.PutSetting("Accounts/Account0/connectionType", aControl.account.connectionType);
 
             //Save read messages list
-            System.IO.FileStream fs = new FileStream("Account0.dat", FileMode.Create);
+            System.IO.FileStream fs = new FileStream(Path.Combine(Application.StartupPath, "Account0.dat"), FileMode.Create);
             StreamWriter writer = new StreamWriter(fs);
             try
             {
@@ -302,9 +299,10 @@ namespace SyteTra
 
         private void myMainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Only Exit and trial expiry set forceClose; any other close just hides the form to
-            // the tray. Settings are saved on both paths.
-            if (forceClose)
+            // Only Exit and trial expiry set forceClose; they and the end of the Windows session
+            // close the program, and any other close just hides the form to the tray. Settings are
+            // saved on both paths.
+            if (forceClose || e.CloseReason == CloseReason.WindowsShutDown)
             {
                 //Save settings
                 saveSettings();
@@ -375,7 +373,8 @@ namespace SyteTra
         {
             //Reset check variables
             newMessages = newProblems = false;
-            mNotify.messageToShowRichBox.Clear();
+            // The popup's lines are cleared and written on the thread that owns the popup.
+            mNotify.messageToShowRichBox.Invoke(new MethodInvoker(mNotify.messageToShowRichBox.Clear));
             trayTooltipText = "";
 
             
@@ -455,14 +454,17 @@ namespace SyteTra
 
                                 // Messages are grouped by the first From address of the first MIME
                                 // entity; e.g. three from one address and one from another give
-                                // two lines, "3 from ..." and "1 from ...".
-                                if (messagesBySender.ContainsKey(mail.MimeEntities[0].From.Mailboxes[0].EmailAddress))
+                                // two lines, "3 from ..." and "1 from ...". A message with no From
+                                // mailbox counts under "unknown sender".
+                                AddressList from = mail.MimeEntities[0].From;
+                                string address = (from == null || from.Mailboxes.Length == 0) ? "unknown sender" : from.Mailboxes[0].EmailAddress;
+                                if (messagesBySender.ContainsKey(address))
                                 {
-                                    messagesBySender[mail.MimeEntities[0].From.Mailboxes[0].EmailAddress]++;
+                                    messagesBySender[address]++;
                                 }
                                 else
                                 {
-                                    messagesBySender.Add(mail.MimeEntities[0].From.Mailboxes[0].EmailAddress, 1);
+                                    messagesBySender.Add(address, 1);
                                 }
                             }
                             foreach (KeyValuePair<string, int> item in messagesBySender)
@@ -507,7 +509,7 @@ namespace SyteTra
                 aControl.account.markRead();
                 // Written immediately, in the same one-UID-per-line format that saveSettings uses,
                 // so a crash before the next save keeps the marks.
-                System.IO.FileStream fs = new FileStream("Account0.dat", FileMode.Create);
+                System.IO.FileStream fs = new FileStream(Path.Combine(Application.StartupPath, "Account0.dat"), FileMode.Create);
                 StreamWriter writer = new StreamWriter(fs);
                 try
                 {
@@ -578,7 +580,11 @@ namespace SyteTra
                     mNotify.notifyPicture.Image = SyteTra.Properties.Resources.bigEmailAttn;
                     mNotify.headerLabel.Text = "You've got mail!";
                     mNotify.headerLabel.ForeColor = Color.GreenYellow;
-                    playSoundWorker.RunWorkerAsync();
+                    // A sound still playing from an earlier check is not started again.
+                    if (!playSoundWorker.IsBusy)
+                    {
+                        playSoundWorker.RunWorkerAsync();
+                    }
                     mNotify.myShow();
                     
                     
@@ -599,7 +605,10 @@ namespace SyteTra
                             mNotify.autoFadeOutTimer.Enabled = true;
                             
                         }
-                        playSoundWorker.RunWorkerAsync();
+                        if (!playSoundWorker.IsBusy)
+                        {
+                            playSoundWorker.RunWorkerAsync();
+                        }
                         mNotify.myShow();
                         
                     }

@@ -20,12 +20,15 @@ static class App
 {
     public const string Mailbox = "/tmp/sytetra-pop3/mail/test/";
     public static readonly string SettingsFile = Path.Combine(Application.StartupPath, "Settings.xml");
+    public static readonly string ReadList = Path.Combine(Application.StartupPath, "Account0.dat");
     static BlockingCollection<Action> work = new BlockingCollection<Action>();
     static List<myMainForm> started = new List<myMainForm>();
     static int delivered;
 
     static App()
     {
+        // A window touched from a thread that did not make it throws.
+        Control.CheckForIllegalCrossThreadCalls = true;
         Thread thread = new Thread(() =>
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -54,7 +57,7 @@ static class App
                 Registry.CurrentUser.DeleteSubKeyTree("SOFTWARE\\AuthenificateWin32", false);
                 Registry.CurrentUser.CreateSubKey(RunKey).DeleteValue(RunName, false);
                 File.Delete(SettingsFile);
-                File.Delete("Account0.dat");
+                File.Delete(ReadList);
                 foreach (string message in Directory.GetFiles(Mailbox, "*", SearchOption.AllDirectories))
                 {
                     File.Delete(message);

@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using SyteTra;
 using Utility.ModifyRegistry;
@@ -27,7 +29,8 @@ public class JobTests
         App.Test(() =>
         {
             File.WriteAllText(App.SettingsFile, "<Settings><TimerInterval>5</TimerInterval><Accounts><Account0><name>Home</name><port>1</port></Account0></Accounts></Settings>");
-            File.WriteAllText("Account0.dat", "uid-1\nuid-2\n");
+            // The read list is kept beside the program, whatever the working folder.
+            File.WriteAllText(App.ReadList, "uid-1\nuid-2\n");
             myMainForm form = App.Start();
             Assert.True(form.sysTrayIcon.Visible);
             Assert.Equal(FormWindowState.Minimized, form.WindowState);
@@ -130,6 +133,11 @@ public class JobTests
             Assert.False(form.Visible);
             Assert.False(form.IsDisposed);
             Assert.True(File.Exists(App.SettingsFile));
+
+            // The end of the Windows session is not held up.
+            FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+            App.Call(form, "myMainForm_FormClosing", null, shutdown);
+            Assert.False(shutdown.Cancel);
         });
     }
 
@@ -258,11 +266,24 @@ public class JobTests
             App.Deliver("alice@example.com");
             App.Deliver("bob@example.com");
             App.Deliver("alice@example.com");
+            App.Deliver("undisclosed-recipients:;");
             string played = App.StandardError(() => App.CheckMail(form));
-            Assert.Equal("You've got mail!\nHome - 4 email(s):\n3 from alice@example.com\n1 from bob@example.com", Popup(form));
+            Assert.Equal("You've got mail!\nHome - 5 email(s):\n3 from alice@example.com\n1 from bob@example.com\n1 from unknown sender", Popup(form));
             Assert.True(form.mNotify.isShowing);
-            Assert.Equal("You've got 4 new message(s)", form.sysTrayIcon.Text);
+            Assert.Equal("You've got 5 new message(s)", form.sysTrayIcon.Text);
             Assert.Contains("PlaySound: " + Sound, played);
+
+            // A check that ends while the sound still plays shows its popup all the same.
+            ManualResetEventSlim playing = new ManualResetEventSlim();
+            BackgroundWorker sound = App.Get<BackgroundWorker>(form, "playSoundWorker");
+            sound.DoWork += (sender, e) => playing.Wait();
+            App.Click(form, "checkMailToolStripMenuItem");
+            App.WaitFor(form, "checkMailWorker");
+            App.Click(form, "checkMailToolStripMenuItem");
+            App.WaitFor(form, "checkMailWorker");
+            Assert.True(form.mNotify.isShowing);
+            playing.Set();
+            App.WaitFor(form, "playSoundWorker");
         });
     }
 
@@ -338,7 +359,7 @@ public class JobTests
             App.CheckMail(form);
             App.Click(form.mNotify, "markReadLink");
             Assert.False(form.mNotify.isShowing);
-            Assert.Equal(2, File.ReadAllLines("Account0.dat").Length);
+            Assert.Equal(2, File.ReadAllLines(App.ReadList).Length);
 
             App.CheckMail(form);
             Assert.Equal("No new messages", form.sysTrayIcon.Text);
